@@ -1,0 +1,7 @@
+using GALREVAN.BaseCalendar.Entities;
+
+namespace GALREVAN.BaseCalendar.Business.Model;
+public class CalendarResponse
+{
+    public IEnumerable<CalendarEvent> Content { get; set; }
+}

@@ -1,0 +1,7 @@
+using GALREVAN.BaseCalendar.Business.Model;
+
+namespace GALREVAN.BaseCalendar.Business;
+public interface ICalendarService
+{
+    Task<CalendarResponse> GetAllAsync(Guid applicationId, CalendarQueryModel query);
+}

@@ -1,0 +1,4 @@
+namespace GALREVAN.BaseCategory.Business;
+public interface IBaseCategoryService
+{
+}

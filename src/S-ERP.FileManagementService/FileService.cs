@@ -1,0 +1,4 @@
+namespace GALREVAN.FileManagementService.Business;
+public class FileService : IFileService
+{
+}

@@ -1,0 +1,4 @@
+namespace GALREVAN.Framework.MvcModules;
+public class TenantSettings
+{
+}
