@@ -1,3 +1,4 @@
+using System.Reflection;
 using Microsoft.Extensions.Configuration;
 using GALREVAN.BaseCalendar.Business.Model;
 using GALREVAN.BaseCalendar.Entities;
@@ -19,8 +20,11 @@ public class CalendarService : ICalendarService
                 && (query.EndTime is null || x.StartTime <= query.EndTime));
         if (!string.IsNullOrEmpty(query.Sort))
         {
-            var property = typeof(CalendarEvent).GetProperty(query.Sort.TrimStart('-'))!;
-            events = query.Sort.StartsWith('-') ? events.OrderByDescending(property.GetValue) : events.OrderBy(property.GetValue);
+            var property = typeof(CalendarEvent).GetProperty(query.Sort.TrimStart('-'), BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+            if (property is not null)
+            {
+                events = query.Sort.StartsWith('-') ? events.OrderByDescending(property.GetValue) : events.OrderBy(property.GetValue);
+            }
         }
         return Task.FromResult(new CalendarResponse { Content = events.ToList() });
     }
