@@ -33,8 +33,7 @@ public class CalendarViewComponent : ViewComponent
         Guid appId = Guid.Parse(_configuration["ApiSettings:ApplicationId"]);
         // Get to day
         var today = DateTime.Now;
-        int currentMonth = today.Month; int currentYear = today.Year;
-        DateTime startTime = new DateTime(currentYear, currentMonth, 1, 0, 0, 1);
+        DateTime startTime = new DateTime(today.Year, today.Month, 1, 0, 0, 1);
         DateTime endTime = startTime.AddMonths(1).AddSeconds(-1);
 
         var response = await _calendarService.GetAllAsync(appId, new CalendarQueryModel());
@@ -44,10 +43,8 @@ public class CalendarViewComponent : ViewComponent
             var calendar = response.Content.Where(x => x.EndTime >= startTime).OrderByDescending(x => x.EndTime).FirstOrDefault();
             if (calendar is not null)
             {
-                DateTime calendarMonthStartDate = new DateTime(calendar.EndTime.Year, calendar.EndTime.Month, 1);
-                DateTime calendarMonthEndDate = new DateTime(calendar.EndTime.Year, calendar.EndTime.Month, DateTime.DaysInMonth(calendar.EndTime.Year, calendar.EndTime.Month), 23, 59, 59);
-                startTime = calendarMonthStartDate;
-                endTime = calendarMonthEndDate;
+                startTime = new DateTime(calendar.EndTime.Year, calendar.EndTime.Month, 1);
+                endTime = new DateTime(calendar.EndTime.Year, calendar.EndTime.Month, DateTime.DaysInMonth(calendar.EndTime.Year, calendar.EndTime.Month), 23, 59, 59);
             }
         }
 
