@@ -31,7 +31,6 @@ public class CalendarController : BaseMvcController
         var events = await _calendarService.GetAllAsync(appId, new CalendarQueryModel { StartTime = startDate, EndTime = endDate, Sort = "-EndTime" });
         // Group events by year and month
         var groupedEvents = new Dictionary<string, Dictionary<string, List<object>>>();
-        var calendarList = events.Content;
         string year = filterModel.Year.ToString();
         string month = filterModel.Month.ToString();
 
@@ -43,7 +42,7 @@ public class CalendarController : BaseMvcController
         {
             groupedEvents[year][month] = new List<object>();
         }
-        groupedEvents[year][month] = calendarList.Select(calendar => new CalendarItemModel
+        groupedEvents[year][month] = events.Content.Select(calendar => new CalendarItemModel
         {
             Id = calendar.Id,
             Title = calendar.Title,
